@@ -10,6 +10,7 @@ namespace SkinControl
 
         public FormBase()
         {
+            InitializeComponent();
             // Created without a container, so only this class's Dispose releases it.
             _toolTip = new ToolTip();
         }

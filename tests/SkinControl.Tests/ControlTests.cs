@@ -138,9 +138,16 @@ namespace SkinControl.Tests
         }
 
         [Fact]
-        public void FormBaseReleasesItsToolTip()
+        public void FormBaseOpensCentredAndReleasesItsToolTip()
         {
             var form = new FormBase();
+            form.Show();
+            Pump(300);
+            Rectangle area = Screen.PrimaryScreen.WorkingArea;
+            Rectangle bounds = form.Bounds;
+            Assert.InRange(bounds.X + bounds.Width / 2 - (area.X + area.Width / 2), -2, 2);
+            Assert.InRange(bounds.Y + bounds.Height / 2 - (area.Y + area.Height / 2), -2, 2);
+
             form.Dispose();
             Assert.Null(form.ToolTip);
         }
