@@ -30,8 +30,6 @@ namespace SkinControl.Tests
                 .Invoke(control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
         }
 
-        static int Argb(Color color) => color.ToArgb();
-
         [Fact]
         public void TreeViewClicksExpandCollapseAndReportNodesAndHoverFollowsPointer()
         {
@@ -51,7 +49,7 @@ namespace SkinControl.Tests
             tree.temOnClick += (sender, e) => clicked.Add(sender);
 
             // The icon is read from the embedded Image/Plugins/Placeholder.png, 24 pixels square.
-            Assert.Equal(Argb(Color.FromArgb(160, 160, 160)), Paint(tree).GetPixel(4 + 12, (43 - 24) / 2 + 12).ToArgb());
+            Assert.Equal(Color.FromArgb(160, 160, 160).ToArgb(), Paint(tree).GetPixel(4 + 12, (43 - 24) / 2 + 12).ToArgb());
             Mouse(tree, "OnMouseClick", 50, 10);
             Assert.True(first.isShowChildren);
             Paint(tree);
@@ -83,13 +81,13 @@ namespace SkinControl.Tests
             Bitmap bitmap = Paint(bar);
             var expected = new[] { (0, Color.Red), (149, Color.Red), (150, Color.Lime), (239, Color.Lime), (240, Color.Blue), (299, Color.Blue) };
             foreach (var (x, color) in expected)
-                Assert.Equal(Argb(color), bitmap.GetPixel(x, 5).ToArgb());
+                Assert.Equal(color.ToArgb(), bitmap.GetPixel(x, 5).ToArgb());
 
             // A share of zero takes no room and the others fill the bar between them.
             bar.NoUploadTax = 0;
             bitmap = Paint(bar);
-            Assert.Equal(Argb(Color.Red), bitmap.GetPixel(213, 5).ToArgb());
-            Assert.Equal(Argb(Color.Blue), bitmap.GetPixel(215, 5).ToArgb());
+            Assert.Equal(Color.Red.ToArgb(), bitmap.GetPixel(213, 5).ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), bitmap.GetPixel(215, 5).ToArgb());
         }
 
         [Fact]
@@ -131,7 +129,7 @@ namespace SkinControl.Tests
             label.Checked = true;
             int checkedTick = Paint(label).GetPixel(label.Width - 8, 12).ToArgb();
 
-            var pictures = new[] { Argb(Color.FromArgb(0x3c, 0x9a, 0x3c)), Argb(Color.FromArgb(0xc8, 0xc8, 0xc8)) };
+            var pictures = new[] { Color.FromArgb(0x3c, 0x9a, 0x3c).ToArgb(), Color.FromArgb(0xc8, 0xc8, 0xc8).ToArgb() };
             Assert.Contains(tick, pictures);
             Assert.Contains(checkedTick, pictures);
             Assert.NotEqual(tick, checkedTick);
