@@ -86,14 +86,15 @@ namespace SkinControl
 
             if (Checked)
             {
-                g.DrawImage(_nocheckImg, paintRectangleAngle);
+                g.DrawImage(_checkImg, paintRectangleAngle);
             }
             else
             {
-                g.DrawImage(_checkImg, paintRectangleAngle);
+                g.DrawImage(_nocheckImg, paintRectangleAngle);
             }
 
-            g.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), (RectangleF)rect);
+            using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                g.DrawString(this.Text, this.Font, brush, (RectangleF)rect);
         }
 
         protected override void Dispose(bool disposing)
@@ -104,6 +105,14 @@ namespace SkinControl
                 {
                     _checkImg.Dispose();
                 }
+                if (_nocheckImg != null)
+                {
+                    _nocheckImg.Dispose();
+                }
+                if (_icon != null)
+                {
+                    _icon.Dispose();
+                }
                 
                 if (_defaultFont != null)
                 {
@@ -113,6 +122,8 @@ namespace SkinControl
 
             // Cleared after disposal so the fields hold no disposed objects.
             _checkImg = null;
+            _nocheckImg = null;
+            _icon = null;
             _defaultFont = null;
 
             base.Dispose(disposing);

@@ -68,6 +68,19 @@ namespace SkinControl.Tests
             // Collapsed children are not hit, though they keep their last rectangles.
             Mouse(tree, "OnMouseClick", 50, 44 + 10);
             Assert.Equal(new object[] { first, child, first, second }, clicked);
+
+            // Opening an item whose children were last shown elsewhere reports the item alone.
+            second.Children.Add(new SkinTreeNode { Text = "Late" });
+            Paint(tree);
+            Mouse(tree, "OnMouseClick", 50, 44 + 10);
+            Mouse(tree, "OnMouseClick", 50, 10);
+            Paint(tree);
+            clicked.Clear();
+            Mouse(tree, "OnMouseClick", 50, 110);
+            Assert.Equal(new object[] { second }, clicked);
+
+            // Without fonts set the rows take the control's font.
+            Paint(new SkinTreeView { Size = new Size(100, 50), Nodes = new List<SkinTreeNode> { first } });
         }
 
         [Fact]
@@ -111,6 +124,26 @@ namespace SkinControl.Tests
             }
         }
 
+        [Fact]
+        public void TimerTellsTheTaxDayAndThenEnded()
+        {
+            string today = Pixels(new SkinTimer { TaxDate = DateTime.Today, Size = new Size(200, 20) });
+            Assert.Equal(today, Pixels(new SkinTimer { TaxDate = DateTime.Now.AddSeconds(-1), Size = new Size(200, 20) }));
+            string ended = Pixels(new SkinTimer { TaxDate = DateTime.Now.AddDays(-100), Size = new Size(200, 20) });
+            Assert.Equal(ended, Pixels(new SkinTimer { TaxDate = DateTime.Now.AddDays(-10), Size = new Size(200, 20) }));
+            Assert.NotEqual(today, ended);
+        }
+
+        static string Pixels(Control control)
+        {
+            Bitmap bitmap = Paint(control);
+            var pixels = new System.Text.StringBuilder();
+            for (int y = 0; y < bitmap.Height; y++)
+                for (int x = 0; x < bitmap.Width; x++)
+                    pixels.Append(bitmap.GetPixel(x, y).ToArgb()).Append(',');
+            return pixels.ToString();
+        }
+
         static void Pump(int milliseconds)
         {
             var watch = Stopwatch.StartNew();
@@ -129,10 +162,9 @@ namespace SkinControl.Tests
             label.Checked = true;
             int checkedTick = Paint(label).GetPixel(label.Width - 8, 12).ToArgb();
 
-            var pictures = new[] { Color.FromArgb(0x3c, 0x9a, 0x3c).ToArgb(), Color.FromArgb(0xc8, 0xc8, 0xc8).ToArgb() };
-            Assert.Contains(tick, pictures);
-            Assert.Contains(checkedTick, pictures);
-            Assert.NotEqual(tick, checkedTick);
+            // check.png is green and nocheck.png grey.
+            Assert.Equal(Color.FromArgb(0xc8, 0xc8, 0xc8).ToArgb(), tick);
+            Assert.Equal(Color.FromArgb(0x3c, 0x9a, 0x3c).ToArgb(), checkedTick);
         }
 
         [Fact]

@@ -66,11 +66,11 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
           
             // Days is the whole-day part of the span. For example, 3 days 4 hours ahead gives "3天
             // 4小时 0分 0秒".
-            if (ts.Days >=0)
+            if (ts >= TimeSpan.Zero)
             {
                 Text = ts.Days+"天 "+ts.Hours+"小时 "+ts.Minutes+"分 "+ts.Seconds+"秒";
             }
-            else if (ts.Days > -50)
+            else if (TaxDate.Date == DateTime.Now.Date)
             {
                 Text = "今天是计税日期";
             }
@@ -78,7 +78,8 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
             {
                 Text = "已结束";
             }
-            pe.Graphics.DrawString(Text, Font, new SolidBrush(this.ForeColor), new PointF(0, 0));
+            using (SolidBrush brush = new SolidBrush(this.ForeColor))
+                pe.Graphics.DrawString(Text, Font, brush, new PointF(0, 0));
         }
 
         private void SetStyles()
@@ -105,6 +106,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
                 {
                     components.Dispose();
                 }
+                aTimer.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -105,17 +105,18 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
         Font mTextFont;
         public Font TextFont
         {
-            get { return mTextFont; }
+            get { return mTextFont ?? Font; }
             set { mTextFont = value; }
         }
         Font mSecTextFont;
         public Font SecTextFont
         {
-            get { return mSecTextFont; }
+            get { return mSecTextFont ?? Font; }
             set { mSecTextFont = value; }
         }
         protected override void OnMouseClick(MouseEventArgs mevent)
         {
+            base.OnMouseClick(mevent);
             if (Nodes != null)
             {
                 foreach (SkinTreeNode item in Nodes)
@@ -124,13 +125,14 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
                     if (rec.Contains(new Point(mevent.X, mevent.Y)))
                     {
                         // Clicking a top-level item toggles its children before they are tested
-                        // below, so a click that opens an item cannot also hit one of its children
-                        // in the same pass.
+                        // below; its own children are skipped then, so a click that opens an item
+                        // cannot also hit one of them in the same pass.
                         item.isShowChildren = !item.isShowChildren;
                     }
-                    // Child rectangles are tested only while their parent is expanded, because
-                    // collapsed children keep the rectangles from the last paint that showed them.
-                    if (item.isShowChildren && item.Children != null)
+                    // Child rectangles are tested only while their parent is expanded and was not
+                    // clicked, because collapsed children keep the rectangles from the last paint
+                    // that showed them.
+                    if (item.isShowChildren && item.Children != null && !rec.Contains(new Point(mevent.X, mevent.Y)))
                         foreach (SkinTreeNode child in item.Children)
                         {
                             rec = child.Rectang;
@@ -161,6 +163,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
         /// <param name="mevent"></param>
         protected override void OnMouseMove(MouseEventArgs mevent)
         {
+            base.OnMouseMove(mevent);
             if (Nodes != null)
             {
                 foreach (SkinTreeNode item in Nodes)
