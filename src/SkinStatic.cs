@@ -21,9 +21,9 @@ namespace SkinControl
 
         public SkinStatic()
         {
-            _checkImg = (Image)RenderHelper.GetImageFormResourceStream("check");
-            _nocheckImg = (Image)RenderHelper.GetImageFormResourceStream("nocheck");
-            _icon = (Image)RenderHelper.GetImageFormResourceStream("IconOk");
+            _checkImg = RenderHelper.GetImageFormResourceStream("check");
+            _nocheckImg = RenderHelper.GetImageFormResourceStream("nocheck");
+            _icon = RenderHelper.GetImageFormResourceStream("IconOk");
 
             _defaultFont = new Font("MS Reference Sans Serif", 9.0F);
 
@@ -69,7 +69,7 @@ namespace SkinControl
 
             Rectangle rect = new Rectangle();
             // The text starts 10 pixels past the icon; for a 16-pixel icon that is X = 26.
-            rect.X = (int)(_icon.Width + 10);
+            rect.X = _icon.Width + 10;
             rect.Y = (int)((this.Height - size.Height) / 2);
             // The extra 10 pixels of width keep the measured text from being clipped or wrapped by
             // rounding.
@@ -94,7 +94,7 @@ namespace SkinControl
             }
 
             using (SolidBrush brush = new SolidBrush(this.ForeColor))
-                g.DrawString(this.Text, this.Font, brush, (RectangleF)rect);
+                g.DrawString(this.Text, this.Font, brush, rect);
         }
 
         protected override void Dispose(bool disposing)
