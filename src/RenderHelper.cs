@@ -22,7 +22,7 @@ namespace SkinControl
         /// <summary>
         /// Reads the image embedded in this assembly under exactly the given resource name.
         /// </summary>
-        public static Image GetImageFormResourceStream(string name)
+        public static Image GetImageFromResourceStream(string name)
         {
             // Image.FromStream needs the stream open for the image's lifetime, so it is not closed.
             return Image.FromStream(typeof(RenderHelper).Assembly.GetManifestResourceStream(name));

@@ -21,9 +21,9 @@ namespace SkinControl
 
         public SkinStatic()
         {
-            _checkImg = RenderHelper.GetImageFormResourceStream("check");
-            _nocheckImg = RenderHelper.GetImageFormResourceStream("nocheck");
-            _icon = RenderHelper.GetImageFormResourceStream("IconOk");
+            _checkImg = RenderHelper.GetImageFromResourceStream("check");
+            _nocheckImg = RenderHelper.GetImageFromResourceStream("nocheck");
+            _icon = RenderHelper.GetImageFromResourceStream("IconOk");
 
             _defaultFont = new Font("MS Reference Sans Serif", 9.0F);
 

@@ -29,9 +29,9 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
         /// <summary>
         /// 展开按钮
         /// </summary>
-        Image checkHot = RenderHelper.GetImageFormResourceStream("checkHot");
+        Image checkHot = RenderHelper.GetImageFromResourceStream("checkHot");
 
-        Image check = RenderHelper.GetImageFormResourceStream("check");
+        Image check = RenderHelper.GetImageFromResourceStream("check");
 
         /// <summary>
         /// 子菜单点击事件触发
@@ -296,7 +296,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
                     {
                         // Icons are loaded by name from Image/Plugins/<name>.png on every paint;
                         // the text is then shifted right by the icon width plus 15 pixels.
-                        Image ico = RenderHelper.GetImageFormResourceStream(
+                        Image ico = RenderHelper.GetImageFromResourceStream(
                                 @"Image/Plugins/" + item.IocnImage + ".png");
                         pe.Graphics.DrawImage(ico,
                             new Point(LeftPadding, y + (mFirstHeight - ico.Height) / 2));
