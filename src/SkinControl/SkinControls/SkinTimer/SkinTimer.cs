@@ -7,7 +7,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
 {
     public class SkinTimer : Control
     {
-        private System.Windows.Forms.Timer aTimer = new System.Windows.Forms.Timer();
+        private System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         private DateTime mTaxDate;
         public DateTime TaxDate
         {
@@ -27,8 +27,8 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
             BackColor = Color.Transparent;
             // The tick only invalidates the control. The Forms timer runs on the UI thread, so no
             // marshalling is needed.
-            aTimer.Interval = 1000; // every second.
-            aTimer.Tick += new EventHandler(Interv);
+            timer.Interval = 1000; // every second.
+            timer.Tick += new EventHandler(OnTimerTick);
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
         {
             // Nothing repaints until Start is called, so the text stays at whatever was drawn at
             // the last paint.
-            aTimer.Start();
+            timer.Start();
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Interv(object sender, EventArgs e)
+        private void OnTimerTick(object sender, EventArgs e)
         {
             this.Invalidate();
         }
@@ -62,24 +62,24 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
             // The span is measured from local time at each paint, so the text only changes when a
             // repaint happens.
             TimeSpan ts = TaxDate - DateTime.Now;
-            string Text = "";
+            string text = "";
           
             // Days is the whole-day part of the span. For example, 3 days 4 hours ahead gives "3天
             // 4小时 0分 0秒".
             if (ts >= TimeSpan.Zero)
             {
-                Text = ts.Days+"天 "+ts.Hours+"小时 "+ts.Minutes+"分 "+ts.Seconds+"秒";
+                text = ts.Days+"天 "+ts.Hours+"小时 "+ts.Minutes+"分 "+ts.Seconds+"秒";
             }
             else if (TaxDate.Date == DateTime.Now.Date)
             {
-                Text = "今天是计税日期";
+                text = "今天是计税日期";
             }
             else
             {
-                Text = "已结束";
+                text = "已结束";
             }
             using (SolidBrush brush = new SolidBrush(this.ForeColor))
-                pe.Graphics.DrawString(Text, Font, brush, new PointF(0, 0));
+                pe.Graphics.DrawString(text, Font, brush, new PointF(0, 0));
         }
 
         private void SetStyles()
@@ -106,7 +106,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
                 {
                     components.Dispose();
                 }
-                aTimer.Dispose();
+                timer.Dispose();
             }
             base.Dispose(disposing);
         }
