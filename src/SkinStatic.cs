@@ -59,13 +59,13 @@ namespace SkinControl
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             SizeF size = g.MeasureString(this.Text, this.Font);
 
-            Rectangle paintRectangleAngle = new Rectangle();
+            Rectangle checkRect = new Rectangle();
             // The tick sits flush with the right edge and is vertically centred; both tick
             // pictures are placed using the size of the checked picture.
-            paintRectangleAngle.X = this.Width - _checkImg.Width;
-            paintRectangleAngle.Y = (this.Height - _checkImg.Height) / 2;
-            paintRectangleAngle.Width = _checkImg.Width;
-            paintRectangleAngle.Height = _checkImg.Height;
+            checkRect.X = this.Width - _checkImg.Width;
+            checkRect.Y = (this.Height - _checkImg.Height) / 2;
+            checkRect.Width = _checkImg.Width;
+            checkRect.Height = _checkImg.Height;
 
             Rectangle rect = new Rectangle();
             // The text starts 10 pixels past the icon; for a 16-pixel icon that is X = 26.
@@ -86,11 +86,11 @@ namespace SkinControl
 
             if (Checked)
             {
-                g.DrawImage(_checkImg, paintRectangleAngle);
+                g.DrawImage(_checkImg, checkRect);
             }
             else
             {
-                g.DrawImage(_nocheckImg, paintRectangleAngle);
+                g.DrawImage(_nocheckImg, checkRect);
             }
 
             using (SolidBrush brush = new SolidBrush(this.ForeColor))
