@@ -242,54 +242,54 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
         /// <param name="pe"></param>
         protected override void OnPaint(PaintEventArgs pe)
         {
-            Color oldColor;
-            Color oldSecondColor;
+            Color itemBackColor;
+            Color childBackColor;
 
-            Color dely;
+            Color textColor;
 
-            Image secimage = null;
+            Image marker = null;
 
             int x = 0;
             int y = 0;
-            oldColor =frist;
-            oldSecondColor = secend;
+            itemBackColor =frist;
+            childBackColor = secend;
             if (Nodes != null)
             {
                 x = 0;
                 y = 0;
 
-                dely = TextColor;
+                textColor = TextColor;
                 foreach (SkinTreeNode item in Nodes)
                 {
                     // A top-level item uses the hot colours, text colour and marker while it is
                     // either expanded or under the mouse.
                     if (item.isShowChildren || item.MouserOver)
                     {
-                        dely = TextHotColor;
-                        oldColor = fristHot;
-                        oldSecondColor = secendHot; 
-                        secimage = check;
+                        textColor = TextHotColor;
+                        itemBackColor = fristHot;
+                        childBackColor = secendHot; 
+                        marker = check;
                     }
                     else
                     {
-                        dely = TextColor;
-                        oldColor = frist;
-                        oldSecondColor = secend;
-                        secimage = checkHot;
+                        textColor = TextColor;
+                        itemBackColor = frist;
+                        childBackColor = secend;
+                        marker = checkHot;
                     }
                     // Hit rectangles used by OnMouseClick and OnMouseMove are assigned only here,
                     // so a node has no valid hit area until the first paint; the mouse handlers
                     // rely on the layout of the last paint.
                     Rectangle rec = new System.Drawing.Rectangle(x, y, this.Width, mFirstHeight);
                     item.Rectang = rec;
-                    pe.Graphics.FillRectangle(new SolidBrush(oldColor), rec);
+                    pe.Graphics.FillRectangle(new SolidBrush(itemBackColor), rec);
                     if (item.isShowChildren || item.MouserOver)
                     {
                         // A two-pixel strip at the right edge, in the current text colour, marks
                         // an expanded or hovered item.
                         Rectangle margin = new System.Drawing.Rectangle(
                             this.Width - 2, y, 2, mFirstHeight);
-                        pe.Graphics.FillRectangle(new SolidBrush(dely), margin);
+                        pe.Graphics.FillRectangle(new SolidBrush(textColor), margin);
                     }
                     int w = 0;
                     if (!string.IsNullOrEmpty(item.IocnImage))
@@ -304,14 +304,14 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
                     }
                     SizeF size = pe.Graphics.MeasureString(item.Text, TextFont);
                     pe.Graphics.DrawString(item.Text, TextFont,
-                        new SolidBrush(dely),
+                        new SolidBrush(textColor),
                         new PointF(LeftPadding + w + 15,
                             y + (int)(mFirstHeight - size.Height) / 2));
 
                     // The expand marker is drawn 32 pixels in from the right edge and centred
                     // vertically; expanded or hovered items show check, others checkHot.
-                    pe.Graphics.DrawImage(secimage, this.Width - 32,
-                        y + ((mFirstHeight - secimage.Height) / 2));
+                    pe.Graphics.DrawImage(marker, this.Width - 32,
+                        y + ((mFirstHeight - marker.Height) / 2));
                     y += mFirstHeight;
                     if (item.isShowChildren && item.Children != null)
                     {
@@ -323,30 +323,30 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
                         {
                             if (c.isShowChildren || c.MouserOver)
                             {
-                                oldSecondColor = secendHot;
-                                dely = TextHotColor;
+                                childBackColor = secendHot;
+                                textColor = TextHotColor;
                             }
                             else
                             {
-                                dely = TextColor;
-                                oldSecondColor = secend;
+                                textColor = TextColor;
+                                childBackColor = secend;
                             }
                             // SecondHeight is never given a value in the constructor, so child
                             // rows take no space until it is set.
                             Rectangle recChild = new System.Drawing.Rectangle(x, y, Width, SecondHeight);
                             c.Rectang = recChild;
-                            pe.Graphics.FillRectangle(new SolidBrush(oldSecondColor), recChild);
+                            pe.Graphics.FillRectangle(new SolidBrush(childBackColor), recChild);
                             if (c.isShowChildren || c.MouserOver)
                             {
                                 Rectangle margin = new System.Drawing.Rectangle(
                             this.Width - 2, y, 2, SecondHeight);
-                                pe.Graphics.FillRectangle(new SolidBrush(dely), margin);
+                                pe.Graphics.FillRectangle(new SolidBrush(textColor), margin);
                             }
                             // Child text is indented with two leading spaces and drawn at twice
                             // LeftPadding, and it has no icon or marker.
                             SizeF secSize = pe.Graphics.MeasureString("  " + c.Text, SecTextFont);
                             pe.Graphics.DrawString("  " + c.Text, SecTextFont,
-                                new SolidBrush(dely),
+                                new SolidBrush(textColor),
                                 new PointF(LeftPadding * 2,
                                     y + (int)(SecondHeight - secSize.Height) / 2));
                             y += SecondHeight;
