@@ -153,82 +153,82 @@ namespace SkinControl.SkinControl.SkinControls.SkinProgressBar
         {
             base.OnPaint(pe);
 
-                int mNoUploadTaxWidth = 0;
-                int mUploadTaxWidth = 0;
-                int mUploadingTaxWidth = 0;
+                int noUploadTaxWidth = 0;
+                int uploadTaxWidth = 0;
+                int uploadingTaxWidth = 0;
 
-                string mNoUploadTaxText = "";
-                string mUploadTaxText = "";
-                string mUploadingTaxText = "";
+                string noUploadTaxText = "";
+                string uploadTaxText = "";
+                string uploadingTaxText = "";
 
 
                 // The three shares are summed as a total, so each share is a proportion of it; if
                 // all three are set to zero this total is zero.
-                int mTotalTaxWidth = UploadTax + UploadingTax + NoUploadTax;
+                int totalTax = UploadTax + UploadingTax + NoUploadTax;
 
                 if (UploadTax > 0)
                 {
                     // Multiplying before dividing keeps integer precision, e.g. width 300 with
                     // shares 1, 1, 1 gives 300 * 1 / 3 = 100 pixels each.
-                    mUploadTaxWidth = this.Width * UploadTax / mTotalTaxWidth;
+                    uploadTaxWidth = this.Width * UploadTax / totalTax;
                 }
                 if (UploadingTax > 0)
                 {
-                    mUploadingTaxWidth = this.Width * UploadingTax / mTotalTaxWidth;
+                    uploadingTaxWidth = this.Width * UploadingTax / totalTax;
                 }
                 if (NoUploadTax > 0)
                 {
-                    mNoUploadTaxWidth = this.Width * NoUploadTax / mTotalTaxWidth;
+                    noUploadTaxWidth = this.Width * NoUploadTax / totalTax;
                 }
 
 
-                if (mUploadTaxWidth > 0)
+                if (uploadTaxWidth > 0)
                 {
                     // The percentage shown is the raw share value with a percent sign, so it reads
                     // as a true percentage only when the shares add up to 100.
-                    mUploadTaxText = UploadTax.ToString() + "%";
-                    pe.Graphics.FillRectangle(new SolidBrush(mUploadTaxColor), 0, 0, mUploadTaxWidth, this.Height / 2);
+                    uploadTaxText = UploadTax.ToString() + "%";
+                    pe.Graphics.FillRectangle(new SolidBrush(mUploadTaxColor), 0, 0, uploadTaxWidth, this.Height / 2);
                 }
 
-                SizeF mUploadTaxSizeF = pe.Graphics.MeasureString("Text: " + mUploadTaxText, this.Font);
+                SizeF uploadTaxSizeF = pe.Graphics.MeasureString("Text: " + uploadTaxText, this.Font);
                 
                 // Legend width is estimated from the first label alone, three times over, plus the
                 // gaps, e.g. a 60 pixel label gives (10 + 60) * 3 + 40 = 250.
-                int mTotalWidth = (int)(10+mUploadTaxSizeF.Width)*3+40;
-                int x = (this.Width-mTotalWidth)/2;
+                int legendWidth = (int)(10+uploadTaxSizeF.Width)*3+40;
+                int x = (this.Width-legendWidth)/2;
 
                 // Each 5 by 5 colour mark is centred vertically within the bottom half, and its
                 // label starts 10 pixels to its right.
                 pe.Graphics.FillRectangle(new SolidBrush(mUploadTaxColor), x, this.Height / 2 + (this.Height / 2 - 5) / 2, 5, 5);
-                pe.Graphics.DrawString("Text: " + mUploadTaxText, this.Font, new SolidBrush(this.ForeColor), x+10, this.Height / 2 + (this.Height / 2 - mUploadTaxSizeF.Height) / 2);
+                pe.Graphics.DrawString("Text: " + uploadTaxText, this.Font, new SolidBrush(this.ForeColor), x+10, this.Height / 2 + (this.Height / 2 - uploadTaxSizeF.Height) / 2);
 
 
-                if (mNoUploadTaxWidth > 0)
+                if (noUploadTaxWidth > 0)
                 {
-                    mNoUploadTaxText = NoUploadTax.ToString() + "%";
+                    noUploadTaxText = NoUploadTax.ToString() + "%";
                     // Segments are placed left to right in the order done, not yet sent, in
                     // progress, each starting where the previous one ended.
-                    pe.Graphics.FillRectangle(new SolidBrush(mNoUploadTaxColor), mUploadTaxWidth, 0, mNoUploadTaxWidth, this.Height / 2);
+                    pe.Graphics.FillRectangle(new SolidBrush(mNoUploadTaxColor), uploadTaxWidth, 0, noUploadTaxWidth, this.Height / 2);
                 }
 
-                SizeF mNoUploadTaxSizeF = pe.Graphics.MeasureString(LanguageRes.SkinControl_Name_BOGame_Info_unload + mNoUploadTaxText, this.Font);
+                SizeF noUploadTaxSizeF = pe.Graphics.MeasureString(LanguageRes.SkinControl_Name_BOGame_Info_unload + noUploadTaxText, this.Font);
 
                 // The legend entries are laid out by adding the measured widths of the earlier
                 // labels plus fixed 30 pixel steps.
-                pe.Graphics.FillRectangle(new SolidBrush(mNoUploadTaxColor), x+30+mUploadTaxSizeF.Width, this.Height / 2 + (this.Height / 2 - 5) / 2, 5, 5);
-                pe.Graphics.DrawString(LanguageRes.SkinControl_Name_BOGame_Info_unload + mNoUploadTaxText, this.Font, new SolidBrush(this.ForeColor), x+40+mUploadTaxSizeF.Width, this.Height / 2 + (this.Height / 2 - mNoUploadTaxSizeF.Height) / 2);
+                pe.Graphics.FillRectangle(new SolidBrush(mNoUploadTaxColor), x+30+uploadTaxSizeF.Width, this.Height / 2 + (this.Height / 2 - 5) / 2, 5, 5);
+                pe.Graphics.DrawString(LanguageRes.SkinControl_Name_BOGame_Info_unload + noUploadTaxText, this.Font, new SolidBrush(this.ForeColor), x+40+uploadTaxSizeF.Width, this.Height / 2 + (this.Height / 2 - noUploadTaxSizeF.Height) / 2);
 
 
-                if (mUploadingTaxWidth > 0)
+                if (uploadingTaxWidth > 0)
                 {
-                    mUploadingTaxText = UploadingTax.ToString() + "%";
-                    pe.Graphics.FillRectangle(new SolidBrush(mUploadingTaxColor), mUploadTaxWidth + mNoUploadTaxWidth, 0, mUploadingTaxWidth, this.Height / 2);
+                    uploadingTaxText = UploadingTax.ToString() + "%";
+                    pe.Graphics.FillRectangle(new SolidBrush(mUploadingTaxColor), uploadTaxWidth + noUploadTaxWidth, 0, uploadingTaxWidth, this.Height / 2);
                 }
 
-                SizeF mUploadingTaxSizeF = pe.Graphics.MeasureString(LanguageRes.SkinControl_Name_BOGame_Info_Upload_Complete + mUploadingTaxText, this.Font);
+                SizeF uploadingTaxSizeF = pe.Graphics.MeasureString(LanguageRes.SkinControl_Name_BOGame_Info_Upload_Complete + uploadingTaxText, this.Font);
 
-                pe.Graphics.FillRectangle(new SolidBrush(mUploadingTaxColor), x+60+mUploadTaxSizeF.Width+mNoUploadTaxSizeF.Width, this.Height / 2 + (this.Height / 2 - 5) / 2, 5, 5);
-                pe.Graphics.DrawString(LanguageRes.SkinControl_Name_BOGame_Info_Upload_Complete + mUploadingTaxText, this.Font, new SolidBrush(this.ForeColor), x+70+mUploadTaxSizeF.Width+mNoUploadTaxSizeF.Width, this.Height / 2 + (this.Height / 2 - mUploadingTaxSizeF.Height) / 2);
+                pe.Graphics.FillRectangle(new SolidBrush(mUploadingTaxColor), x+60+uploadTaxSizeF.Width+noUploadTaxSizeF.Width, this.Height / 2 + (this.Height / 2 - 5) / 2, 5, 5);
+                pe.Graphics.DrawString(LanguageRes.SkinControl_Name_BOGame_Info_Upload_Complete + uploadingTaxText, this.Font, new SolidBrush(this.ForeColor), x+70+uploadTaxSizeF.Width+noUploadTaxSizeF.Width, this.Height / 2 + (this.Height / 2 - uploadingTaxSizeF.Height) / 2);
 
         }
         #endregion
