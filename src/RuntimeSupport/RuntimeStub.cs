@@ -18,14 +18,14 @@ namespace RuntimeSupport
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public RuntimeStub()
 		{
-			tr2Hoeg4msy59Onmbja.QMqKcnXh3eBSOWTDd5(this);
+			ProtectionRuntime.InitializeInstance(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		static RuntimeStub()
 		{
 			// Runs once, before the first instance or static member is used.
-			tr2Hoeg4msy59Onmbja.OWqvZvkAmQ6yrW76OF();
+			ProtectionRuntime.InitializeType();
 		}
 	}
 }

@@ -3,13 +3,13 @@
 // hides nothing.
 namespace RuntimeSupport
 {
-	internal static class tr2Hoeg4msy59Onmbja
+	internal static class ProtectionRuntime
 	{
-		internal static void QMqKcnXh3eBSOWTDd5(object instance)
+		internal static void InitializeInstance(object instance)
 		{
 		}
 
-		internal static void OWqvZvkAmQ6yrW76OF()
+		internal static void InitializeType()
 		{
 		}
 	}
