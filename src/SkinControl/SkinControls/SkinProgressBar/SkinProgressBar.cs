@@ -10,7 +10,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinProgressBar
     /// </summary>
     public class SkinProgressBar : System.Windows.Forms.Control
     {
-        #region Public Methods
+        #region Public Properties
         /// <summary>
         /// Setting any share repaints the bar; the colour setters below do not, so a colour change
         /// shows only at the next repaint.
@@ -96,7 +96,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinProgressBar
 
 
 
-        #region Public Methods
+        #region Private Methods
      
         private void GetStaticWidth()
         {
@@ -115,7 +115,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinProgressBar
 
 
         #endregion
-        #region Construcor
+        #region Constructor
         public SkinProgressBar()
         {
             InitializeComponent();
