@@ -251,14 +251,8 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
 
             int x = 0;
             int y = 0;
-            itemBackColor =frist;
-            childBackColor = secend;
             if (Nodes != null)
             {
-                x = 0;
-                y = 0;
-
-                textColor = TextColor;
                 foreach (SkinTreeNode item in Nodes)
                 {
                     // A top-level item uses the hot colours, text colour and marker while it is
