@@ -122,7 +122,8 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
                 foreach (SkinTreeNode item in Nodes)
                 {
                     Rectangle rec = item.Rectang;
-                    if (rec.Contains(new Point(mevent.X, mevent.Y)))
+                    bool itemHit = rec.Contains(new Point(mevent.X, mevent.Y));
+                    if (itemHit)
                     {
                         // Clicking a top-level item toggles its children before they are tested
                         // below; its own children are skipped then, so a click that opens an item
@@ -132,7 +133,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
                     // Child rectangles are tested only while their parent is expanded and was not
                     // clicked, because collapsed children keep the rectangles from the last paint
                     // that showed them.
-                    if (item.isShowChildren && item.Children != null && !rec.Contains(new Point(mevent.X, mevent.Y)))
+                    if (item.isShowChildren && item.Children != null && !itemHit)
                         foreach (SkinTreeNode child in item.Children)
                         {
                             rec = child.Rectang;
@@ -144,8 +145,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinTreeView
                         }
                     // The top-level item's event is raised after its children are checked; since
                     // the rectangles do not overlap, at most one event fires per click.
-                    rec = item.Rectang;
-                    if (rec.Contains(new Point(mevent.X, mevent.Y)))
+                    if (itemHit)
                     {
                         if (temOnClick != null)
                             temOnClick(item, new EventArgs());
