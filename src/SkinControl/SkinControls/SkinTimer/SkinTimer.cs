@@ -61,7 +61,8 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
             base.OnPaint(pe);
             // The span is measured from local time at each paint, so the text only changes when a
             // repaint happens.
-            TimeSpan ts = TaxDate - DateTime.Now;
+            DateTime now = DateTime.Now;
+            TimeSpan ts = TaxDate - now;
             string text = "";
           
             // Days is the whole-day part of the span. For example, 3 days 4 hours ahead gives "3天
@@ -70,7 +71,7 @@ namespace SkinControl.SkinControl.SkinControls.SkinTimer
             {
                 text = ts.Days+"天 "+ts.Hours+"小时 "+ts.Minutes+"分 "+ts.Seconds+"秒";
             }
-            else if (TaxDate.Date == DateTime.Now.Date)
+            else if (TaxDate.Date == now.Date)
             {
                 text = "今天是计税日期";
             }
